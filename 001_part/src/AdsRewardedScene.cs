@@ -1,0 +1,54 @@
+using UnityEngine;
+
+public class AdsRewardedScene : MonoBehaviour {
+
+
+	// Use this for initialization
+	void Start () {
+		
+	}
+
+	/// <summary>
+	/// This sets the same 1.2 factor as AdmobManager.XP_BONUS_FACTOR. The Ads scene reads
+	/// showAdsReward to decide whether to play a video.
+	/// </summary>
+	public void OnTapXpBonus()
+	{
+		Profile.Singleton.globalManager.xpBonusFactor = 1.2f;
+		Profile.Singleton.globalManager.showAdsReward = true;
+		
+		FadeToScene("Ads");
+	}
+
+	public void OnTabGoldBonus()
+	{
+
+		Profile.Singleton.globalManager.goldBonusFactor = 1.2f;
+		Profile.Singleton.globalManager.showAdsReward = true;
+		
+		FadeToScene("Ads");
+	}
+
+	void FadeToScene( string scene)
+	{
+		KJSingleton<KJCore>.Singleton.FadeToScene(scene);
+	}
+
+	public void Skip()
+	{
+		FadeToScene("Victory");
+	}
+
+	// Update is called once per frame
+	void Update () {
+
+		// Escape, the Android back key, skips only when no popup or tutorial is active.
+		if(!KJPopUp.Singleton.IsShowing && !KJSingleton<TutorialController>.Singleton.TutorialInProgress )
+		{
+			if ( Input.GetKeyDown(KeyCode.Escape))
+			{
+				Skip();
+			}
+		}
+	}
+}
