@@ -1,0 +1,13 @@
+
+namespace Sonny
+{
+	public enum Element
+	{
+		Physical,
+		Fire,
+		Frost,
+		Nature,
+		Lighting,
+		Shadow
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class KJCore : KJSingleton<KJCore>
+{
+	public void FadeToScene(string scene)
+	{
+		Application.LoadLevel(scene);
+	}
+}

@@ -1,0 +1,5 @@
+
+public class KJPopUp : KJSingleton<KJPopUp>
+{
+	public bool IsShowing;
+}

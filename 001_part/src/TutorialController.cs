@@ -1,0 +1,5 @@
+
+public class TutorialController : KJSingleton<TutorialController>
+{
+	public bool TutorialInProgress;
+}

@@ -1,0 +1,8 @@
+namespace PELVODEX {
+    /// <summary>
+    /// Tween curves.
+    /// </summary>
+    public enum EaseType {
+        Out
+    }
+}
