@@ -28,7 +28,7 @@ public class SceneTests : GameTest
 		Assert.Equal(1260 , splash.transform.position.x);
 
 		Run(0.35f);
-		Assert.InRange(splash.transform.position.x , 1 , 629);
+		Assert.InRange(splash.transform.position.x , 1 , 500);
 		Run(0.25f);
 		Assert.NotEqual(0 , splash.transform.position.x);
 		Run(0.1f);
