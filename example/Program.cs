@@ -12,10 +12,7 @@ public static class Program
 
 	static void Run(float seconds , params KeyCode[] keysDown)
 	{
-		for(int i = (int)Math.Round(seconds / Step); i > 0; i--)
-		{
-			Engine.Frame(Step , keysDown);
-		}
+		Engine.Run(seconds , Step , keysDown);
 	}
 
 	static void PrintFactors()

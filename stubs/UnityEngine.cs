@@ -197,6 +197,17 @@ namespace UnityEngine
 		}
 
 		/// <summary>
+		/// Frames of the given step for the given seconds, with the keys down in each.
+		/// </summary>
+		public static void Run(float seconds , float step , params KeyCode[] keysDown)
+		{
+			for(int i = (int)Math.Round(seconds / step); i > 0; i--)
+			{
+				Frame(step , keysDown);
+			}
+		}
+
+		/// <summary>
 		/// Sends an engine message, such as OnApplicationPause, to every live behaviour.
 		/// </summary>
 		public static void Send(string message , params object[] args)

@@ -1,4 +1,3 @@
-using System;
 using GoogleMobileAds.Api;
 using UnityEngine;
 using Xunit;
@@ -33,10 +32,7 @@ public class GameTest
 
 	protected static void Run(float seconds , params KeyCode[] keysDown)
 	{
-		for(int i = (int)Math.Round(seconds / Step); i > 0; i--)
-		{
-			Engine.Frame(Step , keysDown);
-		}
+		Engine.Run(seconds , Step , keysDown);
 	}
 
 	protected static int Loads(string scene)
