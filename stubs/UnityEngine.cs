@@ -7,14 +7,26 @@ using System.Reflection;
 
 namespace UnityEngine
 {
+#pragma warning disable 660 , 661
 	public class Object
 	{
 		internal bool destroyed , kept;
 
-		// Like the engine's, the test is false for a destroyed object too.
+		// Like the engine's, the test is false for a destroyed object, and for a component that the
+		// engine did not make (made with new, not AddComponent); such an object also equals null.
 		public static implicit operator bool(Object o)
 		{
-			return o != null && !o.destroyed;
+			return !ReferenceEquals(o , null) && !o.destroyed && (o is GameObject || ((Component)o).gameObject);
+		}
+
+		public static bool operator ==(Object a , Object b)
+		{
+			return !a && !b || ReferenceEquals(a , b) && a;
+		}
+
+		public static bool operator !=(Object a , Object b)
+		{
+			return !(a == b);
 		}
 
 		public static void DontDestroyOnLoad(Object o)

@@ -44,6 +44,7 @@ public class AchievementTests : GameTest
 		Dictionary<string , AchievementData> pool = KJSingleton<AchievementManager>.Singleton.sonnyAchievementController.Pool.achievement;
 		pool["Impact"].isCompleted = true;
 		pool["RD"].isCompleted = true;
+		SonnyGameCenter.Singleton.ReportAchievement("Impact" , 100);
 
 		SonnyGameCenter.ShowGamcenterAchievementUI();
 		pool["Impact"].isCompleted = false;

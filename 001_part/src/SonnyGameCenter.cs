@@ -37,7 +37,8 @@ public class SonnyGameCenter : MonoBehaviour {
 	{	
 		get 
 		{
-			if(_Singleton == null)
+			// Compared as object: in the engine a MonoBehaviour made with new equals null.
+			if((object)_Singleton == null)
 			{
 				// InitDict must run once per instance, because Dictionary.Add throws on a
 				// duplicate key.
