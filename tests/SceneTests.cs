@@ -113,7 +113,7 @@ public class SceneTests : GameTest
 		IronSource.Agent.noFill = true;
 		IronSource.Agent.closeEarly = true;
 		Assert.Equal(1 , VictoryLoadsOfAdsScene());
-		Assert.Equal(1.2f , Global.xpBonusFactor);
+		Assert.Equal(1f , Global.xpBonusFactor);
 	}
 
 	[Fact]

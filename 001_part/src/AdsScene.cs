@@ -20,6 +20,10 @@ public class AdsScene : MonoBehaviour {
 				AdmobManager.Singleton.SetVdoDelegate(GoToVictorySceneWithBonus , GoToVictorySceneWithOutBonus);
 				AdmobManager.Singleton.ShowRewardedVideoAd();
 			}
+			else
+			{
+				GoToVictorySceneWithOutBonus();
+			}
 		}
 
 		GoToVictoryScene();
@@ -37,8 +41,8 @@ public class AdsScene : MonoBehaviour {
 
 	void GoToVictorySceneWithOutBonus()
 	{
-		// Closing the video without a reward resets both factors to 1, so the bonus tapped earlier
-		// is dropped.
+		// Closing the video without a reward, or having no video to show, resets both factors to 1,
+		// so the bonus tapped earlier is dropped.
 		if(!gainReward)
 		{
 			Profile.Singleton.globalManager.goldBonusFactor = 1f;
