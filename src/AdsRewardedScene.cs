@@ -9,12 +9,11 @@ public class AdsRewardedScene : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// This sets the same 1.2 factor as AdmobManager.XP_BONUS_FACTOR. The Ads scene reads
-	/// showAdsReward to decide whether to play a video.
+	/// The Ads scene reads showAdsReward to decide whether to play a video.
 	/// </summary>
 	public void OnTapXpBonus()
 	{
-		Profile.Singleton.globalManager.xpBonusFactor = 1.2f;
+		Profile.Singleton.globalManager.xpBonusFactor = AdmobManager.XP_BONUS_FACTOR;
 		Profile.Singleton.globalManager.showAdsReward = true;
 		
 		FadeToScene("Ads");
@@ -23,7 +22,7 @@ public class AdsRewardedScene : MonoBehaviour {
 	public void OnTabGoldBonus()
 	{
 
-		Profile.Singleton.globalManager.goldBonusFactor = 1.2f;
+		Profile.Singleton.globalManager.goldBonusFactor = AdmobManager.GOLD_BONUS_FACTOR;
 		Profile.Singleton.globalManager.showAdsReward = true;
 		
 		FadeToScene("Ads");
