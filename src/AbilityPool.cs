@@ -20,33 +20,31 @@ public class AbilityPool : KJSingleton<AbilityPool>
 		abilityDataList  	= new List<AbilityData>();
 		
 		// The instances are discarded; building each set is what registers its abilities.
-		CoreAbilitySet set ;
-		set = new Physical_AbilitySet();
-		set = new Fire_AbilitySet();
-		set = new Frost_AbilitySet();
-		set = new Nature_AbilitySet();
-		set = new Lighting_AbilitySet();
-		set = new Shadow_AbilitySet();
-		set = new Ally_AbilitySet();
+		new Physical_AbilitySet();
+		new Fire_AbilitySet();
+		new Frost_AbilitySet();
+		new Nature_AbilitySet();
+		new Lighting_AbilitySet();
+		new Shadow_AbilitySet();
+		new Ally_AbilitySet();
 		
 		// A UDID that repeats across sets makes Dictionary.Add throw, and the sets after it are
 		// not registered.
-		set = new General_Enemy_AbilitySet();//generic enemy skill , not element based
+		new General_Enemy_AbilitySet();//generic enemy skill , not element based
 
-		set = new Enemy_Ability_ZPCI();
-		set = new Enemy_Ability_Zone2();
-		set = new Enemy_Ability_Zone3();
-		set = new Enemy_Ability_Zone4();
-		set = new Enemy_Ability_Zone5();
-		set = new Enemy_Ability_Zone6();
-		set = new Enemy_Ability_Zone7();
-		set = new Enemy_Ability_Zone9();
+		new Enemy_Ability_ZPCI();
+		new Enemy_Ability_Zone2();
+		new Enemy_Ability_Zone3();
+		new Enemy_Ability_Zone4();
+		new Enemy_Ability_Zone5();
+		new Enemy_Ability_Zone6();
+		new Enemy_Ability_Zone7();
+		new Enemy_Ability_Zone9();
 	}
 	
 	private AbilityMechanic CreateMechanic()
 	{
-		AbilityMechanic mechanic = new AbilityMechanic();
-		return mechanic;
+		return new AbilityMechanic();
 	}
 	
 	private void CreateNewAbility( string name , string udid = "" , string iconName = "Skill0")
