@@ -129,28 +129,28 @@ public class SonnyGameCenter : MonoBehaviour {
 			if(id == "StingLikeaBee" || id == "RD" || id == "Spectrum" )
 			{
 
-				int num = 1;
+				int steps = 1;
 
 				if(progress > 100 )
 				{
 					if(id == "StingLikeaBee" )
 					{
-						num = 200;	
+						steps = 200;	
 					}
 					if(id == "RD" )
 						{
-							num = 33;	
+							steps = 33;	
 						}
 					if(id == "Spectrum" )
 						{
-							num = 3;	
+							steps = 3;	
 						}
 
 				}
 
 
 
-				GooglePlayManager.Instance.IncrementAchievementById(androindAchievementIDs[id] , num) ;
+				GooglePlayManager.Instance.IncrementAchievementById(androindAchievementIDs[id] , steps) ;
 			}
 			else 
 				{GooglePlayManager.Instance.UnlockAchievementById(androindAchievementIDs[id]);}
